@@ -90,6 +90,14 @@ namespace System.Windows.Media.Animation
 
         public void Begin()
         {
+            foreach (var animation in xaml.Elements())
+            {
+                var name = (string)animation.Attribute("Storyboard.TargetName");
+                var property = (string)animation.Attribute("Storyboard.TargetProperty");
+                var to = (string)animation.Attribute("To");
+                ((XElement)owner.names[name]).SetAttributeValue(property, to);
+                Console.WriteLine($"{name}.{property} = {to}");
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using Xunit;
 
 namespace StarWarsScroller
@@ -9,7 +10,8 @@ namespace StarWarsScroller
         {
             var app = new App();
             app.Run();
-            Assert.IsType<MainControl>(app.RootVisual);
+            var control = Assert.IsType<MainControl>(app.RootVisual);
+            Assert.Equal("-400", (string)((XElement)control.FindName("scroll")).Attribute("Y"));
         }
     }
 }
