@@ -108,8 +108,10 @@ namespace System.Windows.Browser
 
     public class HtmlWindow
     {
+        // The page shows the script and runs none.
         public object Eval(string code)
         {
+            Console.Error.WriteLine(code);
             return null;
         }
     }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Xml.Linq;
 using Xunit;
 
@@ -12,6 +14,17 @@ namespace StarWarsScroller
             app.Run();
             var control = Assert.IsType<MainControl>(app.RootVisual);
             Assert.Equal("-400", (string)((XElement)control.FindName("scroll")).Attribute("Y"));
+        }
+
+        [Fact]
+        public void UnhandledErrorGoesToThePage()
+        {
+            var app = new App();
+            app.Startup += (sender, e) => throw new Exception("\"");
+            var error = new StringWriter();
+            Console.SetError(error);
+            app.Run();
+            Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight 2 Application: \\\"\\n", error.ToString());
         }
     }
 }
