@@ -39,11 +39,9 @@ namespace StarWarsScroller
                 // Any failure while handing the error to the page is swallowed, so this handler
                 // never throws itself.
                 try {
-                    // The doubled backslash yields a literal backslash-n, which the script string
-                    // literal reads as a newline.
-                    var message = e.ExceptionObject.Message + "\\n" + e.ExceptionObject.StackTrace;
+                    var message = e.ExceptionObject.Message + "\n" + e.ExceptionObject.StackTrace;
                     // Make sure to not include any double quotes in the message
-                    message = message.Replace("\"", "\\\"").Replace("\r\n", "\\n");
+                    message = message.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r\n", "\\n").Replace("\n", "\\n");
                     // We'll use JS to throw an error so it gets reported by the normal mechanism on the page.
                     HtmlPage.Window.Eval("throw new Error(\"Unhandled Error in Silverlight 2 Application: " + message + "\");");
                 }

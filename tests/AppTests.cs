@@ -20,11 +20,11 @@ namespace StarWarsScroller
         public void UnhandledErrorGoesToThePage()
         {
             var app = new App();
-            app.Startup += (sender, e) => throw new Exception("\"");
+            app.Startup += (sender, e) => throw new Exception("\"\\\n");
             var error = new StringWriter();
             Console.SetError(error);
             app.Run();
-            Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight 2 Application: \\\"\\n", error.ToString());
+            Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight 2 Application: \\\"\\\\\\n\\n", error.ToString());
         }
     }
 }
